@@ -39,9 +39,27 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface {
             }
         }
         
+        internal static string AppContainerText {
+            get {
+                return ResourceManager.GetString("AppContainerText", resourceCulture);
+            }
+        }
+        
+        internal static string AppText {
+            get {
+                return ResourceManager.GetString("AppText", resourceCulture);
+            }
+        }
+        
         internal static string BackText {
             get {
                 return ResourceManager.GetString("BackText", resourceCulture);
+            }
+        }
+        
+        internal static string BeginTitle {
+            get {
+                return ResourceManager.GetString("BeginTitle", resourceCulture);
             }
         }
         
@@ -51,9 +69,51 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface {
             }
         }
         
+        internal static string ClassicAppTitle {
+            get {
+                return ResourceManager.GetString("ClassicAppTitle", resourceCulture);
+            }
+        }
+        
+        internal static string DesktopAdministratorText {
+            get {
+                return ResourceManager.GetString("DesktopAdministratorText", resourceCulture);
+            }
+        }
+        
+        internal static string DesktopText {
+            get {
+                return ResourceManager.GetString("DesktopText", resourceCulture);
+            }
+        }
+        
+        internal static string FinalText {
+            get {
+                return ResourceManager.GetString("FinalText", resourceCulture);
+            }
+        }
+        
+        internal static string FinalTitle {
+            get {
+                return ResourceManager.GetString("FinalTitle", resourceCulture);
+            }
+        }
+        
         internal static string FinishText {
             get {
                 return ResourceManager.GetString("FinishText", resourceCulture);
+            }
+        }
+        
+        internal static string ModernAppTitle {
+            get {
+                return ResourceManager.GetString("ModernAppTitle", resourceCulture);
+            }
+        }
+        
+        internal static string MultiProcessText {
+            get {
+                return ResourceManager.GetString("MultiProcessText", resourceCulture);
             }
         }
         
@@ -66,6 +126,12 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface {
         internal static string RerunText {
             get {
                 return ResourceManager.GetString("RerunText", resourceCulture);
+            }
+        }
+        
+        internal static string SelectedApplicationTypeText {
+            get {
+                return ResourceManager.GetString("SelectedApplicationTypeText", resourceCulture);
             }
         }
         
