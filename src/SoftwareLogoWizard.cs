@@ -193,7 +193,8 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
         /// <param name="e">The EventArgs that contains event data.</param>
         private void Cancel_Click(object sender, EventArgs e)
         {
-            currentWorkflow.OnAbort();
+            // Closing asks the workflow through FormClosing.
+            this.Close();
         }
 
         /// <summary>
@@ -321,6 +322,8 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
             btnBack.Visible = currentWorkflow.BackButtonVisible;
             btnCancel.Visible = currentWorkflow.CancelButtonVisible;
             btnRerun.Visible = currentWorkflow.RerunButtonVisible;
+
+            btnNext.Text = Microsoft.Windows.SoftwareLogo.UserInterface.Strings.NextText;
 
             // The final page overrides the workflow's own flags. Next becomes Finish, Back and
             // Cancel are hidden, and Rerun is shown.
@@ -453,8 +456,12 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
                 // pixels high, starting at (30, 19).
                 Rectangle rect = new Rectangle(X_PADDING, Y_PADDING_TOP, this.ClientSize.Width - 2 * 30, HEADER_SIZE_Y);
 
-                // On this OS version in high contrast mode, draw the title with the TextRenderer
-                if (Utility.GetOSVersionType() == EnumOS.WinBlue && SystemInformation.HighContrast)
+                VisualStyleElement element = VisualStyleElement.CreateElement("AEROWIZARD", 2, 1);
+
+                // On this OS version in high contrast mode, or where the Aero wizard style is not
+                // available, draw the title with the TextRenderer
+                if ((Utility.GetOSVersionType() == EnumOS.WinBlue && SystemInformation.HighContrast)
+                    || !VisualStyleRenderer.IsSupported || !VisualStyleRenderer.IsElementDefined(element))
                 {
                     TextRenderer.DrawText(graphics, currentWorkflow.HeaderTitle,
                                           mainTableLayoutPanel.Font, rect, mainTableLayoutPanel.ForeColor,
@@ -462,8 +469,6 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
                 }
                 else
                 {
-                    // Creating a VisualStyleRenderer throws if visual styles are not available.
-                    VisualStyleElement element = VisualStyleElement.CreateElement("AEROWIZARD", 2, 1);
                     VisualStyleRenderer renderer = new VisualStyleRenderer(element);
                     renderer.DrawText(graphics,
                                       rect,
@@ -577,6 +582,9 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
             this.btnBack.Name = "btnBack";
             this.btnBack.Size = new System.Drawing.Size(NAVIGATIONPANEL_BUTTON_SIZE, 23);
             this.btnBack.AutoSize = false;
+            // Mono gives Back a cell of its own beside Cancel, as Rerun holds the shared one even
+            // while hidden; that cell has no width at the first layout, and Back kept none.
+            this.btnBack.MinimumSize = this.btnBack.Size;
             this.btnBack.TabIndex = 2;
             this.btnBack.Text = "btnBack";
             this.btnBack.UseVisualStyleBackColor = true;
