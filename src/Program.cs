@@ -92,6 +92,10 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
                     "Windows App Certification Kit",
                     System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Error);
+
+                // Logging failure state:
+                StateEvent.LogEvent(EventBase.EventNames.UIStateEnd,
+                                          StateDetailConstants.otherInstanceRunning);
             }
         }
     }

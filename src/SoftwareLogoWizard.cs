@@ -234,8 +234,8 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
             {
                 case EnumApplicationType.Desktop:
                 case EnumApplicationType.DesktopAdministrator:
-                    // A new workflow instance is created on each advance. Its PageChanged handler
-                    // is removed again by PreviousWorkflowDelegateMethod.
+                    // A new workflow instance is created on each advance.
+                    // PreviousWorkflowDelegateMethod removes its handlers again and disposes it.
                     wizardDesktop = new ClassicAppWorkflow(wizardBegin);
                     wizardDesktop.PreviousWorkflow += new System.EventHandler(this.PreviousWorkflowListener);
                     wizardDesktop.PageChanged += new System.EventHandler(this.WorkflowPageChanged);
@@ -304,11 +304,6 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
         }
 
         /// <summary>
-        /// The delegate to use when the workflow page changes.
-        /// </summary>
-        private delegate void WorkflowPageChangedDelegate();
-
-        /// <summary>
         /// Called when the workflow changes the page.
         /// </summary>
         private void WorkflowPageChangedDelegateMethod()
@@ -356,30 +351,28 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
         private void WorkflowPageChanged(object sender, System.EventArgs e)
         {
             // Events from any other sender type, or from a workflow that is no longer current, are
-            // ignored. This includes events from a replaced workflow that still has handlers
-            // attached.
+            // ignored.
             if (typeof(SoftwareLogoWorkflow).IsAssignableFrom(sender.GetType()))
             {
                 if ((SoftwareLogoWorkflow)sender == currentWorkflow)
                 {
-                    // SuspendLayout is called here, possibly from a worker thread, before the
-                    // Invoke check. Only the button update itself is marshalled to the UI thread.
-                    this.SuspendLayout();
-                    mainTableLayoutPanel.SuspendLayout();
-                    navigationTableLayoutPanel.SuspendLayout();
+                    // Workflows may raise this event from a worker thread. The whole update, layout
+                    // included, is marshalled to the UI thread.
                     if (this.InvokeRequired)
                     {
-                        this.Invoke(new WorkflowPageChangedDelegate(this.WorkflowPageChangedDelegateMethod));
+                        this.Invoke(new System.EventHandler(this.WorkflowPageChanged), sender, e);
                     }
                     else
                     {
+                        this.SuspendLayout();
+                        mainTableLayoutPanel.SuspendLayout();
+                        navigationTableLayoutPanel.SuspendLayout();
                         WorkflowPageChangedDelegateMethod();
+                        navigationTableLayoutPanel.ResumeLayout(true);
+                        mainTableLayoutPanel.ResumeLayout(true);
+                        this.ResumeLayout();
+                        this.Refresh();
                     }
-
-                    navigationTableLayoutPanel.ResumeLayout(true);
-                    mainTableLayoutPanel.ResumeLayout(true);
-                    this.ResumeLayout();
-                    this.Refresh();
                 }
             }
         }
@@ -396,11 +389,12 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
         {
             this.SuspendLayout();
             mainTableLayoutPanel.SuspendLayout();
-            // Only PageChanged is unsubscribed. The PreviousWorkflow handler stays attached to the
-            // discarded workflow instance.
+            // The desktop or modern workflow is discarded: a new one is built on each advance.
             currentWorkflow.PageChanged -= new System.EventHandler(this.WorkflowPageChanged);
+            currentWorkflow.PreviousWorkflow -= new System.EventHandler(this.PreviousWorkflowListener);
 
             mainTableLayoutPanel.Controls.Remove(currentWorkflow);
+            currentWorkflow.Dispose();
 
             wizardBegin.AdvanceWorkflow += new System.EventHandler(this.AdvanceWorkflowListener);
             wizardBegin.PageChanged += new System.EventHandler(this.WorkflowPageChanged);

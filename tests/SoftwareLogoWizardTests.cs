@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -106,6 +108,31 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface.Tests
             Assert.False(Find("btnNext").Enabled);
 
             ((RadioButton)Find("Desktop")).Checked = true;
+            Assert.True(Find("btnNext").Enabled);
+        }
+
+        [Fact]
+        public void PageChangedFromAWorkerThreadSetsTheButtonsOnTheUIThread()
+        {
+            ((RadioButton)Find("Desktop")).Checked = true;
+            SoftwareLogoWorkflow current = Current;
+            MethodInfo raisePageChanged = typeof(SoftwareLogoWorkflow).GetMethod("RaisePageChanged", BindingFlags.NonPublic | BindingFlags.Instance);
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Task worker = Task.Run(() => raisePageChanged.Invoke(current, null));
+                while (!worker.IsCompleted)
+                {
+                    Application.DoEvents();
+                }
+
+                worker.Wait();
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
+
             Assert.True(Find("btnNext").Enabled);
         }
 
