@@ -448,7 +448,7 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
                 // The header spans the client width minus a 30-pixel margin on each side. For
                 // example, with a 650-pixel client width the header is 590 pixels wide and 36
                 // pixels high, starting at (30, 19).
-                Rectangle rect = new Rectangle(X_PADDING, Y_PADDING_TOP, this.ClientSize.Width - 2 * 30, HEADER_SIZE_Y);
+                Rectangle rect = new Rectangle(X_PADDING, Y_PADDING_TOP, this.ClientSize.Width - 2 * X_PADDING, HEADER_SIZE_Y);
 
                 VisualStyleElement element = VisualStyleElement.CreateElement("AEROWIZARD", 2, 1);
 
@@ -459,7 +459,7 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
                 {
                     TextRenderer.DrawText(graphics, currentWorkflow.HeaderTitle,
                                           mainTableLayoutPanel.Font, rect, mainTableLayoutPanel.ForeColor,
-                                          TextFormatFlags.NoPrefix | TextFormatFlags.WordBreak | TextFormatFlags.WordEllipsis);
+                                          AERO_TEXT_FLAGS);
                 }
                 else
                 {
@@ -468,7 +468,7 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
                                       rect,
                                       currentWorkflow.HeaderTitle,
                                       false,
-                                      TextFormatFlags.NoPrefix | TextFormatFlags.WordBreak | TextFormatFlags.WordEllipsis);
+                                      AERO_TEXT_FLAGS);
                 }
             }
         }
@@ -617,10 +617,10 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
             this.navigationTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.navigationTableLayoutPanel.BackColor = SystemColors.Control;
             this.navigationTableLayoutPanel.ColumnCount = 4;
-            this.navigationTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 75F));
+            this.navigationTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, NAVIGATIONPANEL_BUTTON_SIZE));
             this.navigationTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.navigationTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 75F));
-            this.navigationTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 75F));
+            this.navigationTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, NAVIGATIONPANEL_BUTTON_SIZE));
+            this.navigationTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, NAVIGATIONPANEL_BUTTON_SIZE));
             this.navigationTableLayoutPanel.RowCount = 1;
             this.navigationTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.navigationTableLayoutPanel.TabIndex = 2;
@@ -636,15 +636,15 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
             this.mainTableLayoutPanel.SuspendLayout();
             this.mainTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mainTableLayoutPanel.ColumnCount = 3;
-            this.mainTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.mainTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, X_PADDING));
             this.mainTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.mainTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.mainTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, X_PADDING));
             this.mainTableLayoutPanel.RowCount = 5;
-            this.mainTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 19F));
-            this.mainTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 36F));
+            this.mainTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, Y_PADDING_TOP));
+            this.mainTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, HEADER_SIZE_Y));
             this.mainTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.mainTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 15F));
-            this.mainTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 41F));
+            this.mainTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, NAVIGATIONPANEL_PADDING_Y));
+            this.mainTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, NAVIGATIONPANEL_SIZE_Y));
             this.mainTableLayoutPanel.TabIndex = 1;
             this.mainTableLayoutPanel.Controls.Add(this.navigationTableLayoutPanel, 1, 4);
             this.mainTableLayoutPanel.CellPaint += new System.Windows.Forms.TableLayoutCellPaintEventHandler(this.mainTableLayoutPanel_CellPaint);
