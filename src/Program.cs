@@ -35,7 +35,7 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
             path = Path.Combine(path, "appcertui.exe");
 
             // Check if this is the only running instance
-            if ((ProcessUtility.GetNumberOfRunningInstances(path) > 1))
+            if (ProcessUtility.GetNumberOfRunningInstances(path) > 1)
             {
                 // If already running, show a message and quit
                 MessageBox.Show(

@@ -501,9 +501,7 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
                         brush = SystemBrushes.Window;
                     }
 
-                    Graphics graphics = e.Graphics;
-                    Rectangle rect = e.CellBounds;
-                    graphics.FillRectangle(brush, rect);
+                    e.Graphics.FillRectangle(brush, e.CellBounds);
                     break;
             }
         }
