@@ -57,7 +57,7 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
         private const int NAVIGATIONPANEL_SIZE_Y = 41;
 
         /// <summary>
-        /// The vertical space to be placed above the button and bpnav panel rectangle in pixels.
+        /// The vertical space to be placed above the navigation panel rectangle in pixels.
         /// </summary>
         private const int NAVIGATIONPANEL_PADDING_Y = 15;
 
@@ -383,7 +383,7 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
         private delegate void PreviousWorkflowDelegate();
 
         /// <summary>
-        /// Moves to the use the first workflow again.
+        /// Moves back to the first workflow.
         /// </summary>
         private void PreviousWorkflowDelegateMethod()
         {
@@ -415,7 +415,7 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
         }
 
         /// <summary>
-        /// Listens to the PreviousWorkflow event and runs the next workflow.
+        /// Listens to the PreviousWorkflow event and returns to the first workflow.
         /// </summary>
         /// <param name="sender">The Object that sent the event.</param>
         /// <param name="e">The EventArgs that contains event data.</param>
@@ -526,7 +526,7 @@ namespace Microsoft.Windows.SoftwareLogo.UserInterface
         /// <param name="e">The FormClosingEventArgs that contains event data.</param>
         private void SoftwareLogoWizard_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Ask the current workflow if we can close.  So work workflows might prompt users, so their first chance to cancel is important.
+            // Ask the current workflow if we can close.  Some workflows might prompt users, so their first chance to cancel is important.
             e.Cancel = !currentWorkflow.OnAbort();
         }
 
